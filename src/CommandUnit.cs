@@ -24,9 +24,6 @@ namespace ProGamerCommandUnit
         public ReadOnlyCollection<IProfileView> Views(string skinId)
         {
             List<IProfileView> list = new List<IProfileView>();
-            // The wrapper reads through to list, so views added below still show up in the
-            // returned collection.
-            ReadOnlyCollection<IProfileView> ret_col = new ReadOnlyCollection<IProfileView>(list);
             string skin;
 
             if (string.IsNullOrEmpty(skinId))
@@ -63,7 +60,7 @@ namespace ProGamerCommandUnit
                 list.Add(v);
             }
 
-            return ret_col;
+            return new ReadOnlyCollection<IProfileView>(list);
         }
 
         public override string GetName(string skinID)
